@@ -117,7 +117,7 @@ namespace HrBackEnd
 					requests.Remove(sEmployee);
 					break;
 				case "epsmain48srapprov":
-					records[sEmployee] = new Dictionary<string, string>(OpenRequest(request));
+					Copy(OpenRequest(request), records[sEmployee]);
 					records[sEmployee].Remove("hrreqstatus");
 					Decide(request, "Approved", result);
 					break;
