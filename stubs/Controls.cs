@@ -12,7 +12,6 @@ namespace Ramco.VW.RT.Web.Core
 	/// <summary>A data control: values kept per view name and instance.</summary>
 	public interface IControl
 	{
-		string ID { get; }
 		string GetControlValue(string sViewName, long lInstance = 0);
 		void SetControlValue(string sViewName, string sValue, long lInstance = 0);
 		void RenderAsXML(RenderType renderType, XmlElement parent);
@@ -42,13 +41,12 @@ namespace Ramco.VW.RT.Web.Controls
 	public abstract class DataControl : IControl
 	{
 		readonly Dictionary<string, SortedDictionary<long, string>> values = new Dictionary<string, SortedDictionary<long, string>>();
+		string sID;
 		ControlType controlType;
-
-		public string ID { get; private set; }
 
 		public void SetIdentity(string sControlID, ControlType type)
 		{
-			ID = sControlID;
+			sID = sControlID;
 			controlType = type;
 		}
 
@@ -77,7 +75,7 @@ namespace Ramco.VW.RT.Web.Controls
 		{
 			XmlDocument doc = parent.OwnerDocument;
 			XmlElement eltControl = doc.CreateElement("c");
-			eltControl.SetAttribute("n", ID);
+			eltControl.SetAttribute("n", sID);
 			if (renderType == RenderType.renderComplete)
 				eltControl.SetAttribute("t", controlType.ToString());
 			foreach (KeyValuePair<string, SortedDictionary<long, string>> view in values)

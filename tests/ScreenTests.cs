@@ -14,7 +14,6 @@ public class ScreenTests
 		Host host = new Host();
 		IILBO ilbo = host.Activity.GetILBO(Provide);
 		Assert.Same(ilbo.GetControl("cilboempfirstname"), ilbo.GetControl("CilboEmpFirstName"));
-		Assert.Equal("cilboempfirstname", ilbo.GetControl("cilboempfirstname").ID);
 		Exception e = Assert.Throws<Exception>(() => ilbo.GetControl("nosuchcontrol"));
 		Assert.Equal("Invalid ControlID", e.Message);
 		Assert.True(host.HasMessage("ILBO0004", "Invalid ControlID"));

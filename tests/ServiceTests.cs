@@ -124,7 +124,7 @@ public class ServiceTests
 	[Fact]
 	public void ViewShowsTheCurrentRecordAndTheSingleStatusTaskTheOrganisationUnit()
 	{
-		IILBO view = new Host(null).Open(View);
+		IILBO view = new Host().Open(View);
 		Assert.Equal("Smith", Host.Value(view, "cilboemplastname"));
 		Assert.True(Host.Run(view, "emsscpisingstal_ser", "empssvperilsnst"));
 		view.SetContextValue("ICT_INLINE_TAB", "1");
