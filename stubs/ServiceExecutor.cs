@@ -130,8 +130,9 @@ namespace Ramco.VW.RT.Web.Core
 				string sValue;
 				if (binding.MultiRow && result.Rows.TryGetValue(binding.Segment, out rows))
 				{
+					IControl control = Control(binding);
 					for (int i = 0; i < rows.Count; i++)
-						Control(binding).SetControlValue(binding.ViewName, rows[i][binding.DataItem], i + 1);
+						control.SetControlValue(binding.ViewName, rows[i][binding.DataItem], i + 1);
 				}
 				else if (!binding.MultiRow && ToScreen(binding.Flow) && result.Values.TryGetValue(binding.DataItem, out sValue))
 				{
