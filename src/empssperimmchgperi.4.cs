@@ -18,8 +18,8 @@ namespace empsschgperi
 	{
 		#region "Workflow Processing Partial methods"
 		/// <summary>
-		/// Runs the init service, then copies its data into this screen. The base step runs only
-		/// when iEDKEIExists is set, and its result replaces the service result.
+		/// Runs the init service and, when it succeeds, copies its data into this screen. The base
+		/// step runs only when iEDKEIExists is set, and its result replaces the service result.
 		/// </summary>
 		public override bool PreProcess2()
 		{
@@ -33,14 +33,15 @@ namespace empsschgperi
 				iDB = iSM.GetDataBroker();
 				iRetVal = ExecuteService("emss_cpi_perinfo_init_srv");
 				if( bActEx ){objActEx.PreProcess2_After_ExecuteService(ref htContextItems);}
-
-				// The transfer runs even when the init service returned false, so the screen is
-				// loaded whatever the service result was.
+				// A failed init service stops the workflow before the transfer and the base step.
+				if(!iRetVal){
+					return iRetVal;
+				}
 				iDB.Transfer(TransferDirection.In, "empsschgperi", "empssperimmchgperi");
 
 				if( bActEx ){objActEx.PreProcess2_End(ref htContextItems);}
 
-				// When iEDKEIExists is false the init service result is returned as it stands.
+				// When iEDKEIExists is false the init service result (true here) is returned.
 				if(iEDKEIExists)
 				{
 					iRetVal = base.PreProcess2();
@@ -97,7 +98,11 @@ namespace empsschgperi
 				iDB = iSM.GetDataBroker();
 				iRetVal = EndExecuteService(ar);
 				if( bActEx ){objActEx.PreProcess2_After_ExecuteService(ref htContextItems);}
-				// Unlike the synchronous path, the base PreProcess2 is never called here.
+				// A failed init service stops the workflow before the transfer. Unlike the
+				// synchronous path, the base PreProcess2 is never called here.
+				if(!iRetVal){
+					return iRetVal;
+				}
 				iDB.Transfer(TransferDirection.In, "empsschgperi", "empssperimmchgperi");
 				if( bActEx ){objActEx.PreProcess2_End(ref htContextItems);}
 				

@@ -536,12 +536,13 @@ namespace empsschgperi
 				            nodeScreenInfo.AppendChild(objdblabel);
 				        }
 				        // For the whole screen, base runs inside the inner try. Any exception from
-				        // the callout, DDT or base work here is discarded, so no message is
-				        // recorded and the end hook below still runs.
+				        // the callout, DDT or base work here is passed on to the outer catch, which
+				        // records it, so the end hook below does not run.
 				        base.GetScreenData(sTabName, nodeScreenInfo);
 				    }
 				    catch (Exception)
 				    {
+				        throw;
 				    }
 				}
 				else

@@ -66,7 +66,7 @@ namespace empsschgperi
 			// activity and screen. The first character turns on the server-side extension hook and
 			// the second the client-side one. Each is checked on its own and compared
 			// case-insensitively, so "Y" and "y" both count. A null or empty result leaves both
-			// hooks off.
+			// hooks off, and a one-character result leaves the client-side one off.
 			sCalloutOptions = oAppCallOut.GetApplicationCallOut("HRMSEMPSS","empsschgperi", string.Empty,"empssperimmchgperi",0,null);
 			if (!string.IsNullOrEmpty(sCalloutOptions) )
 			{
@@ -87,7 +87,7 @@ namespace empsschgperi
 				}
 				// This check runs whether or not the first flag was set. The client hook can be on
 				// while the server hook is off.
-				if(string.Compare(sCalloutOptions.Substring(1,1),"y", true)==0)
+				if(sCalloutOptions.Length > 1 && string.Compare(sCalloutOptions.Substring(1,1),"y", true)==0)
 				{
 					bClientEx = true;
 				}

@@ -56,7 +56,7 @@ namespace empsschgperi
                 // The second character is checked on its own. It only controls whether
                 // GetScreenData emits the client-side "callout" element, and it is independent of
                 // whether the server extension loaded.
-                if (string.Compare(strAppCallOut_Exe.Substring(1, 1), "y", true) == 0)
+                if (strAppCallOut_Exe.Length > 1 && string.Compare(strAppCallOut_Exe.Substring(1, 1), "y", true) == 0)
                 {
                     bClientEx = true;
                 }
@@ -1773,7 +1773,7 @@ namespace empsschgperi
 						}
 						catch (Exception)
 						{
-						  break;
+						  throw;
 						}
                     default:
 					   base.GetScreenData(sTabName,nodeScreenInfo);

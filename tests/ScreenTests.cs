@@ -102,10 +102,15 @@ public class ScreenTests
 				host.Activity.GetILBO(sScreen).GetScreenData("", screenInfo);
 				Assert.Equal("True", ((XmlElement)screenInfo.SelectSingleNode("callout")).GetAttribute("enabled"));
 			}
-			ApplicationCallOut.Options.Clear();
-			XmlNode plain = Host.ScreenInfo();
-			new Host().Activity.GetILBO(Provide).GetScreenData("", plain);
-			Assert.Null(plain.SelectSingleNode("callout"));
+			ApplicationCallOut.Options[Provide] = "y";
+			ApplicationCallOut.Options[View] = "y";
+			Host plainHost = new Host();
+			foreach (string sScreen in new[] { Provide, View })
+			{
+				XmlNode plain = Host.ScreenInfo();
+				plainHost.Activity.GetILBO(sScreen).GetScreenData("", plain);
+				Assert.Null(plain.SelectSingleNode("callout"));
+			}
 		}
 		finally
 		{

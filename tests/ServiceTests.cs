@@ -165,7 +165,11 @@ public class ServiceTests
 	public void AnUnknownEmployeeIsReported()
 	{
 		Host host = new Host("E9999");
-		Assert.False(host.Activity.GetILBO(Provide).PreProcess2());
+		host.Session.DataBroker.SetDataItem("empsschgperi", Provide, "1781", "hiddenguid", 0, "G-42");
+		IILBO ilbo = host.Activity.GetILBO(Provide);
+		Assert.False(ilbo.PreProcess2());
+		Assert.False(ilbo.EndPreProcess2(ilbo.BeginPreProcess2(null, new Ramco.VW.RT.State.VWMsgRequest())));
+		Assert.Equal(string.Empty, Host.Value(ilbo, "hdnguid"));
 		Assert.True(host.HasMessage("SRV0001", "Unknown employee code 'E9999'"));
 	}
 }
