@@ -93,23 +93,19 @@ public class ScreenTests
 	{
 		try
 		{
-			ApplicationCallOut.Options[Provide] = "ny";
-			ApplicationCallOut.Options[View] = "yy";
-			Host host = new Host();
-			foreach (string sScreen in new[] { Provide, View })
+			// A one-character setting names no client-side flag: the screen builds without the element.
+			foreach (string[] options in new[] { new[] { "ny", "yy" }, new[] { "y", "y" } })
 			{
-				XmlNode screenInfo = Host.ScreenInfo();
-				host.Activity.GetILBO(sScreen).GetScreenData("", screenInfo);
-				Assert.Equal("True", ((XmlElement)screenInfo.SelectSingleNode("callout")).GetAttribute("enabled"));
-			}
-			ApplicationCallOut.Options[Provide] = "y";
-			ApplicationCallOut.Options[View] = "y";
-			Host plainHost = new Host();
-			foreach (string sScreen in new[] { Provide, View })
-			{
-				XmlNode plain = Host.ScreenInfo();
-				plainHost.Activity.GetILBO(sScreen).GetScreenData("", plain);
-				Assert.Null(plain.SelectSingleNode("callout"));
+				ApplicationCallOut.Options[Provide] = options[0];
+				ApplicationCallOut.Options[View] = options[1];
+				Host host = new Host();
+				foreach (string sScreen in new[] { Provide, View })
+				{
+					XmlNode screenInfo = Host.ScreenInfo();
+					host.Activity.GetILBO(sScreen).GetScreenData("", screenInfo);
+					XmlElement callout = (XmlElement)screenInfo.SelectSingleNode("callout");
+					Assert.Equal(options[0].Length > 1 ? "True" : null, callout?.GetAttribute("enabled"));
+				}
 			}
 		}
 		finally
