@@ -44,10 +44,10 @@ namespace empsschgperi
 				// This runs once before any branch is chosen, with the service name passed as both
 				// arguments. Any per-service work it does happens before the executor context for
 				// that service is set.
-				PreServiceProcess(((VWMsgRequest)reqState).ServiceName,((VWMsgRequest)reqState).ServiceName);
+				PreServiceProcess(reqState.ServiceName,reqState.ServiceName);
 				// The service name decides which block of bindings runs. Each block must match,
 				// name for name, the data items the back-end service expects.
-				if(((VWMsgRequest)reqState).ServiceName == "emss_cpi_delperinfo_srv")
+				if(reqState.ServiceName == "emss_cpi_delperinfo_srv")
 				{
                     // : Begin Eventforms for emss_cpi_delperinfo_srv.
 					objServiceExecutor.SetExecutionContext("hrmsempss", "emss_cpi_delperinfo_srv","empsschgperi","empssperimmchgperi");
@@ -189,7 +189,7 @@ namespace empsschgperi
 						return objServiceExecutor.BeginExecuteService(cb,reqState);
 					}
 				}
-				else if(((VWMsgRequest)reqState).ServiceName == "emss_cpi_perinfo_fet_srv")
+				else if(reqState.ServiceName == "emss_cpi_perinfo_fet_srv")
 				{
                     // : Begin Eventforms for emss_cpi_perinfo_fet_srv.
 					objServiceExecutor.SetExecutionContext("hrmsempss", "emss_cpi_perinfo_fet_srv","empsschgperi","empssperimmchgperi");
@@ -393,7 +393,7 @@ namespace empsschgperi
 						return objServiceExecutor.BeginExecuteService(cb,reqState);
 					}
 				}
-				else if(((VWMsgRequest)reqState).ServiceName == "emss_cpi_perinfo_init_srv")
+				else if(reqState.ServiceName == "emss_cpi_perinfo_init_srv")
 				{
                     // : Begin Eventforms for emss_cpi_perinfo_init_srv.
 					objServiceExecutor.SetExecutionContext("hrmsempss", "emss_cpi_perinfo_init_srv","empsschgperi","empssperimmchgperi");
@@ -456,7 +456,7 @@ namespace empsschgperi
 						return objServiceExecutor.BeginExecuteService(cb,reqState);
 					}
 				}
-				else if(((VWMsgRequest)reqState).ServiceName == "emss_cpi_saveperinfo_srv")
+				else if(reqState.ServiceName == "emss_cpi_saveperinfo_srv")
 				{
                     // : Begin Eventforms for emss_cpi_saveperinfo_srv.
 					objServiceExecutor.SetExecutionContext("hrmsempss", "emss_cpi_saveperinfo_srv","empsschgperi","empssperimmchgperi");
@@ -590,7 +590,7 @@ namespace empsschgperi
 						return objServiceExecutor.BeginExecuteService(cb,reqState);
 					}
 				}
-				else if(((VWMsgRequest)reqState).ServiceName == "epsmain48srapprov")
+				else if(reqState.ServiceName == "epsmain48srapprov")
 				{
                     // : Begin Eventforms for epsmain48srapprov.
 					objServiceExecutor.SetExecutionContext("hrmsempss", "epsmain48srapprov","empsschgperi","empssperimmchgperi");
@@ -746,7 +746,7 @@ namespace empsschgperi
 						return objServiceExecutor.BeginExecuteService(cb,reqState);
 					}
 				}
-				else if(((VWMsgRequest)reqState).ServiceName == "epsmain48srreject")
+				else if(reqState.ServiceName == "epsmain48srreject")
 				{
                     // : Begin Eventforms for epsmain48srreject.
 					objServiceExecutor.SetExecutionContext("hrmsempss", "epsmain48srreject","empsschgperi","empssperimmchgperi");
@@ -911,7 +911,7 @@ namespace empsschgperi
 				// The service name goes into the message text so a failure can be traced to the
 				// event that raised it. Error code ILBO0019 marks failures that happen while a
 				// service call is being prepared.
-				FillMessageObject("empssperimmchgperi : BeginExecuteService(sServiceName = \"" + ((VWMsgRequest)reqState).ServiceName + "\")", "ILBO0019", e.Message);
+				FillMessageObject("empssperimmchgperi : BeginExecuteService(sServiceName = \"" + reqState.ServiceName + "\")", "ILBO0019", e.Message);
 				// The caught exception is kept as the inner exception, so its stack trace
 				// survives. Callers see only the message text at the top level.
 				throw new Exception (e.Message,e);

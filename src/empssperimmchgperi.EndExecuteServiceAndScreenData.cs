@@ -34,16 +34,16 @@ namespace empsschgperi
 				// or the session entry is null and the call throws into the catch below.
 				ISessionManager sessionmanager = (ISessionManager)(System.Web.HttpContext.Current.Session["SessionManager"]);
 				IServiceExecutor vwservice = sessionmanager.GetServiceExecutor();
-				if (((VWMsgRequest)reqState).ServiceName == "emss_cpi_delperinfo_srv")
+				if (reqState.ServiceName == "emss_cpi_delperinfo_srv")
                 { 
 					bStatus = vwservice.EndExecuteService(ar);
 					sOutMTD = vwservice.GetLastOutMTD();
                     if (bStatus)
                     {
-                        ctrlState.ProcessState("HRMSEMPSS", "empsschgperi", "empssperimmchgperi", sOutMTD, ((VWMsgRequest)reqState).ServiceName, reqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        ctrlState.ProcessState("HRMSEMPSS", "empsschgperi", "empssperimmchgperi", sOutMTD, reqState.ServiceName, reqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 				}
-				else if (((VWMsgRequest)reqState).ServiceName == "emss_cpi_perinfo_fet_srv")
+				else if (reqState.ServiceName == "emss_cpi_perinfo_fet_srv")
                 { 
 					bStatus = vwservice.EndExecuteService(ar);
 					sOutMTD = vwservice.GetLastOutMTD();
@@ -52,10 +52,10 @@ namespace empsschgperi
                         // The fetch and init replies are processed under the task name
                         // "tskstdscreeninit", not the task that issued the request, so their state
                         // lands on the screen init task.
-                        ctrlState.ProcessState("HRMSEMPSS", "empsschgperi", "empssperimmchgperi", sOutMTD, ((VWMsgRequest)reqState).ServiceName, "tskstdscreeninit", this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        ctrlState.ProcessState("HRMSEMPSS", "empsschgperi", "empssperimmchgperi", sOutMTD, reqState.ServiceName, "tskstdscreeninit", this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 				}
-				else if (((VWMsgRequest)reqState).ServiceName == "emss_cpi_perinfo_init_srv")
+				else if (reqState.ServiceName == "emss_cpi_perinfo_init_srv")
 				{
 					bStatus = vwservice.EndExecuteService(ar);
 					sOutMTD = vwservice.GetLastOutMTD();
@@ -63,10 +63,10 @@ namespace empsschgperi
                     {
                         // The task name is fixed here in the same way as for the fetch service
                         // above.
-                        ctrlState.ProcessState("HRMSEMPSS", "empsschgperi", "empssperimmchgperi", sOutMTD, ((VWMsgRequest)reqState).ServiceName, "tskstdscreeninit", this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        ctrlState.ProcessState("HRMSEMPSS", "empsschgperi", "empssperimmchgperi", sOutMTD, reqState.ServiceName, "tskstdscreeninit", this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 				}
-				else if (((VWMsgRequest)reqState).ServiceName == "emss_cpi_saveperinfo_srv")
+				else if (reqState.ServiceName == "emss_cpi_saveperinfo_srv")
                 {
 					bStatus = vwservice.EndExecuteService(ar);
 					sOutMTD = vwservice.GetLastOutMTD();
@@ -74,25 +74,25 @@ namespace empsschgperi
                     {
                         // The save, delete, approve and reject replies keep the task name that
                         // issued the request.
-                        ctrlState.ProcessState("HRMSEMPSS", "empsschgperi", "empssperimmchgperi", sOutMTD, ((VWMsgRequest)reqState).ServiceName, reqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        ctrlState.ProcessState("HRMSEMPSS", "empsschgperi", "empssperimmchgperi", sOutMTD, reqState.ServiceName, reqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 				}
-				else if (((VWMsgRequest)reqState).ServiceName == "epsmain48srapprov")
+				else if (reqState.ServiceName == "epsmain48srapprov")
 				{
 					bStatus = vwservice.EndExecuteService(ar);
 					sOutMTD = vwservice.GetLastOutMTD();
                     if (bStatus)
                     {
-                        ctrlState.ProcessState("HRMSEMPSS", "empsschgperi", "empssperimmchgperi", sOutMTD, ((VWMsgRequest)reqState).ServiceName, reqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        ctrlState.ProcessState("HRMSEMPSS", "empsschgperi", "empssperimmchgperi", sOutMTD, reqState.ServiceName, reqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 				}
-				else if (((VWMsgRequest)reqState).ServiceName == "epsmain48srreject")
+				else if (reqState.ServiceName == "epsmain48srreject")
 				{
 					bStatus = vwservice.EndExecuteService(ar);
 					sOutMTD = vwservice.GetLastOutMTD();
                     if (bStatus)
                     {
-                        ctrlState.ProcessState("HRMSEMPSS", "empsschgperi", "empssperimmchgperi", sOutMTD, ((VWMsgRequest)reqState).ServiceName, reqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        ctrlState.ProcessState("HRMSEMPSS", "empsschgperi", "empssperimmchgperi", sOutMTD, reqState.ServiceName, reqState.TaskName, this.m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
 				}
 			    else
@@ -108,7 +108,7 @@ namespace empsschgperi
                 // untouched and false is returned.
                 if (bStatus)
                 {
-                    bStatus = base.PostServiceProcess(reqState.TaskName, ((VWMsgRequest)reqState).ServiceName);
+                    bStatus = base.PostServiceProcess(reqState.TaskName, reqState.ServiceName);
                 }
 
                 // The extension end hook runs whether the service succeeded or not. It does not
@@ -121,7 +121,7 @@ namespace empsschgperi
 			{
 				// The failure is recorded in the session messages before rethrowing. The new
 				// exception keeps the original as its inner exception.
-				FillMessageObject("empssperimmchgperi : EndExecuteService(sServiceName = \"" + ((VWMsgRequest)reqState).ServiceName + "\")", "ILBO0019", ex.Message);
+				FillMessageObject("empssperimmchgperi : EndExecuteService(sServiceName = \"" + reqState.ServiceName + "\")", "ILBO0019", ex.Message);
 				throw new System.Exception(ex.Message, ex);
 			}
 		}
@@ -577,7 +577,7 @@ namespace empsschgperi
 				
 				ISessionManager sessionmanager = (ISessionManager)(System.Web.HttpContext.Current.Session["SessionManager"]);
 				IMessage iMsg;
-				iMsg = (IMessage)sessionmanager.GetMessageObject();
+				iMsg = sessionmanager.GetMessageObject();
 				iMsg.AddMessage(sErrNumber, sErrMessage, sMethod, string.Empty, "5");
 			}
 			catch (Exception)

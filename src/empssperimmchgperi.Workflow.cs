@@ -71,7 +71,7 @@ namespace empsschgperi
 
 				if( bActEx ){objActEx.PreProcess2_Start(ref htContextItems);}
 
-				((VWMsgRequest)reqState).ServiceName = "emss_cpi_perinfo_init_srv";
+				reqState.ServiceName = "emss_cpi_perinfo_init_srv";
 				((VWMsgRequest)reqState).TransactionScope = TransactionOption.RequiresNew;
 				return BeginExecuteService(cb,reqState);
 			}
@@ -148,7 +148,7 @@ namespace empsschgperi
 
 				if( bActEx ){objActEx.PreProcess3_Start(ref htContextItems);}
 				
-				((VWMsgRequest)reqState).ServiceName = "emss_cpi_perinfo_fet_srv";
+				reqState.ServiceName = "emss_cpi_perinfo_fet_srv";
 				((VWMsgRequest)reqState).TransactionScope = TransactionOption.RequiresNew;
 				return BeginExecuteService(cb,reqState);
 			}
