@@ -38,7 +38,7 @@ namespace empsschgperi
 			string outXml=null;
 			// This starts true, so the else-if branch below always runs the executor when
 			// iEDKEIExists is false. It only turns false through a service result.
-			bool flag = true;
+			bool bReturn = true;
             // Each branch sets its own page context before binding. It is passed to ProcessState
             // so state rules can be looked up per action.
             string sPageContext = null;
@@ -194,20 +194,20 @@ namespace empsschgperi
 					// When iEDKEIExists is set, the base class runs the bound executor instead of
 					// calling it directly here.
 					if (iEDKEIExists)
-					{flag = base.ExecuteService(serviceExecutor, sServiceName);}
+					{bReturn = base.ExecuteService(serviceExecutor, sServiceName);}
 					#endregion 
-					else if(flag)
+					else if(bReturn)
 					{
-						flag = serviceExecutor.ExecuteService();
+						bReturn = serviceExecutor.ExecuteService();
 					}
 					#endregion
                     // The output is read even when the call failed. It is only used further down
-                    // if flag is true.
+                    // if bReturn is true.
                     outXml = serviceExecutor.GetLastOutMTD();
 
                     #region Getting External Page
 
-                    if (flag)
+                    if (bReturn)
                     {
                         // Screen state is only updated after a successful call, so a failed delete
                         // leaves the controls as they were.
@@ -218,7 +218,7 @@ namespace empsschgperi
                     // The end hook runs on both success and failure results, but not when an
                     // exception was thrown. In that case the error handler below runs instead.
                     if(bActEx) {objActEx.ExecuteService_End(ref sServiceName);}
-					return flag;
+					return bReturn;
 					#endregion 
 				}
 
@@ -416,18 +416,18 @@ namespace empsschgperi
 					#region MTModelListener Call 
 					
 					if (iEDKEIExists)
-					{flag = base.ExecuteService(serviceExecutor, sServiceName);}
+					{bReturn = base.ExecuteService(serviceExecutor, sServiceName);}
 					#endregion 
-					else if(flag)
+					else if(bReturn)
 					{
-						flag = serviceExecutor.ExecuteService();
+						bReturn = serviceExecutor.ExecuteService();
 					}
 					#endregion
                     outXml = serviceExecutor.GetLastOutMTD();
 
                     #region Getting External Page
 
-                    if (flag)
+                    if (bReturn)
                     {
                         // Fetch passes the fixed context "tskstdscreeninit" rather than
                         // sPageContext, so ProcessState applies the screen-initialisation rules
@@ -437,7 +437,7 @@ namespace empsschgperi
                     #endregion
                     #region
                     if(bActEx) {objActEx.ExecuteService_End(ref sServiceName);}
-					return flag;
+					return bReturn;
 					#endregion 
 				}
 
@@ -510,18 +510,18 @@ namespace empsschgperi
 					#region MTModelListener Call 
 					
 					if (iEDKEIExists)
-					{flag = base.ExecuteService(serviceExecutor, sServiceName);}
+					{bReturn = base.ExecuteService(serviceExecutor, sServiceName);}
 					#endregion 
-					else if(flag)
+					else if(bReturn)
 					{
-						flag = serviceExecutor.ExecuteService();
+						bReturn = serviceExecutor.ExecuteService();
 					}
 					#endregion
                     outXml = serviceExecutor.GetLastOutMTD();
 
                     #region Getting External Page
 
-                    if (flag)
+                    if (bReturn)
                     {
                         // Init also uses the "tskstdscreeninit" context, so it shares the
                         // initial-state rules with fetch.
@@ -530,7 +530,7 @@ namespace empsschgperi
                     #endregion
                     #region
                     if(bActEx) {objActEx.ExecuteService_End(ref sServiceName);}
-					return flag;
+					return bReturn;
 					#endregion 
 				}
 
@@ -663,18 +663,18 @@ namespace empsschgperi
 					#region MTModelListener Call 
 					
 					if (iEDKEIExists)
-					{flag = base.ExecuteService(serviceExecutor, sServiceName);}
+					{bReturn = base.ExecuteService(serviceExecutor, sServiceName);}
 					#endregion 
-					else if(flag)
+					else if(bReturn)
 					{
-						flag = serviceExecutor.ExecuteService();
+						bReturn = serviceExecutor.ExecuteService();
 					}
 					#endregion
                     outXml = serviceExecutor.GetLastOutMTD();
 
                     #region Getting External Page
 
-                    if (flag)
+                    if (bReturn)
                     {
                         // On success, the save context empssmperispinf drives the control state.
                         ctrlState.ProcessState("HRMSEMPSS", "empsschgperi", "empssperimmchgperi", outXml, sServiceName, sPageContext, m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
@@ -682,7 +682,7 @@ namespace empsschgperi
                     #endregion
                     #region
                     if(bActEx) {objActEx.ExecuteService_End(ref sServiceName);}
-					return flag;
+					return bReturn;
 					#endregion 
 				}
 
@@ -827,24 +827,24 @@ namespace empsschgperi
                     #region MTModelListener Call
 
                     if (iEDKEIExists)
-                    { flag = base.ExecuteService(serviceExecutor, sServiceName); }
+                    { bReturn = base.ExecuteService(serviceExecutor, sServiceName); }
                     #endregion
-                    else if (flag)
+                    else if (bReturn)
                     {
-                        flag = serviceExecutor.ExecuteService();
+                        bReturn = serviceExecutor.ExecuteService();
                     }
                     #endregion
                     outXml = serviceExecutor.GetLastOutMTD();
                     #region Getting External Page
 
-                    if (flag)
+                    if (bReturn)
                     {
                         ctrlState.ProcessState("HRMSEMPSS", "empsschgperi", "empssperimmchgperi", outXml, sServiceName, sPageContext, m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
                     #endregion
                     #region
                     if (bActEx) { objActEx.ExecuteService_End(ref sServiceName); }
-                    return flag;
+                    return bReturn;
                     #endregion
                 }
 
@@ -978,24 +978,24 @@ namespace empsschgperi
                     #region MTModelListener Call
 
                     if (iEDKEIExists)
-                    { flag = base.ExecuteService(serviceExecutor, sServiceName); }
+                    { bReturn = base.ExecuteService(serviceExecutor, sServiceName); }
                     #endregion
-                    else if (flag)
+                    else if (bReturn)
                     {
-                        flag = serviceExecutor.ExecuteService();
+                        bReturn = serviceExecutor.ExecuteService();
                     }
                     #endregion
                     outXml = serviceExecutor.GetLastOutMTD();
                     #region Getting External Page
 
-                    if (flag)
+                    if (bReturn)
                     {
                         ctrlState.ProcessState("HRMSEMPSS", "empsschgperi", "empssperimmchgperi", outXml, sServiceName, sPageContext, m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                     }
                     #endregion
                     #region
                     if (bActEx) { objActEx.ExecuteService_End(ref sServiceName); }
-                    return flag;
+                    return bReturn;
                     #endregion
                 }
 
