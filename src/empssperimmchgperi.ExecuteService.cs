@@ -1007,7 +1007,7 @@ namespace empsschgperi
 				// iEDKEIExists is set. The base class then has to resolve the service by name
 				// alone.
 				if (iEDKEIExists)
-				{return base.ExecuteService((IServiceExecutor) null, sServiceName);}
+				{return base.ExecuteService(null, sServiceName);}
 
 				#endregion 
 				// This is reached only for an unknown service name when iEDKEIExists is false. The

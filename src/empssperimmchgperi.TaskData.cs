@@ -18,8 +18,6 @@ namespace empsschgperi
 		/// </summary>
 		public override void GetTaskData(string sTabName,string sTaskName,XmlNode nodeScreenInfo)
 		{
-		    string		sProcName = string.Empty;
-			XmlDocument xDom = new XmlDocument();
 		
 			try
 			{

@@ -43,8 +43,6 @@ namespace empsschgperi
 		private void ObsoleteGetTaskData(string sTabName, string  sTaskName, XmlNode nodeScreenInfo)
 		{
 			
-			string strVan = string.Empty;
-			XmlDocument xmldocEvents = new XmlDocument();
 			try
 			{
 				if(bActEx)
